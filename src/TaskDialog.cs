@@ -20,8 +20,8 @@ namespace TaskDialogWrapper
             // Zero before the call, so an unwritten result reads as None.
             int iNativeTaskDialogResult = 0;
             // hInstance is zero, so title and texts are taken as literal strings. The icon is
-            // passed as its raw int value.
-            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, title, mainInstruction, content, (IntPtr)buttons, (int)icon, out iNativeTaskDialogResult);
+            // passed as its raw value, widened to a pointer.
+            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, title, mainInstruction, content, (IntPtr)buttons, (IntPtr)icon, out iNativeTaskDialogResult);
             // Cast without a range check, so an unknown native value comes back as an unnamed enum
             // value.
             return (TaskDialogResult)iNativeTaskDialogResult;
@@ -33,7 +33,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(IWin32Window owner, string mainInstruction, string content, TaskDialogButtons buttons, TaskDialogIcon icon)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, content, (IntPtr)buttons, (int)icon, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, content, (IntPtr)buttons, (IntPtr)icon, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -43,7 +43,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(IWin32Window owner, string mainInstruction, TaskDialogButtons buttons, TaskDialogIcon icon)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, (int)icon, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, (IntPtr)icon, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -53,7 +53,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(IWin32Window owner, string mainInstruction, TaskDialogButtons buttons)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, (int)0, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, IntPtr.Zero, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -63,7 +63,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(IWin32Window owner, string title, string mainInstruction)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, title, mainInstruction, string.Empty, IntPtr.Zero, (int)0, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, title, mainInstruction, string.Empty, IntPtr.Zero, IntPtr.Zero, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -73,7 +73,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(IWin32Window owner, string mainInstruction)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, IntPtr.Zero, (int)0, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(owner.Handle, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, IntPtr.Zero, IntPtr.Zero, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -83,7 +83,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(string title, string mainInstruction, string content, TaskDialogButtons buttons, TaskDialogIcon icon)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, title, mainInstruction, content, (IntPtr)buttons, (int)icon, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, title, mainInstruction, content, (IntPtr)buttons, (IntPtr)icon, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -93,28 +93,28 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(string mainInstruction, string content, TaskDialogButtons buttons, TaskDialogIcon icon)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, content, (IntPtr)buttons, (int)icon, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, content, (IntPtr)buttons, (IntPtr)icon, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
         public static TaskDialogResult Show(string mainInstruction, TaskDialogButtons buttons, TaskDialogIcon icon)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, (int)icon, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, (IntPtr)icon, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
         public static TaskDialogResult Show(string mainInstruction, TaskDialogButtons buttons)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, (int)0, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, (IntPtr)buttons, IntPtr.Zero, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
         public static TaskDialogResult Show(string title, string mainInstruction)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, title, mainInstruction, string.Empty, IntPtr.Zero, (int)0, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, title, mainInstruction, string.Empty, IntPtr.Zero, IntPtr.Zero, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 
@@ -124,7 +124,7 @@ namespace TaskDialogWrapper
         public static TaskDialogResult Show(string mainInstruction)
         {
             int iNativeTaskDialogResult = 0;
-            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, IntPtr.Zero, (int)0, out iNativeTaskDialogResult);
+            TaskDialogAPI.TaskDialogVista(IntPtr.Zero, IntPtr.Zero, string.Empty, mainInstruction, string.Empty, IntPtr.Zero, IntPtr.Zero, out iNativeTaskDialogResult);
             return (TaskDialogResult)iNativeTaskDialogResult;
         }
 

@@ -16,7 +16,7 @@ namespace TaskDialogWrapper
             [In][MarshalAs(UnmanagedType.LPWStr)] string title,
             [In][MarshalAs(UnmanagedType.LPWStr)] string mainInstruction,
             [In][MarshalAs(UnmanagedType.LPWStr)] string content,
-            [In] IntPtr buttons, [In] int icon,
+            [In] IntPtr buttons, [In] IntPtr icon,
             [Out] out int buttonsOut);
 
         private const int WM_USER = 0x0400;

@@ -37,7 +37,7 @@ static void put_text(const char *label, const uint16_t *text)
 }
 
 int32_t TaskDialog(void *owner, void *instance, const uint16_t *title, const uint16_t *main_instruction,
-                   const uint16_t *content, intptr_t flags, int icon, int *pressed)
+                   const uint16_t *content, intptr_t flags, intptr_t icon, int *pressed)
 {
     static const char *icons[] = { "shield", "information", "error", "warning" };
     char line[256];
@@ -51,7 +51,7 @@ int32_t TaskDialog(void *owner, void *instance, const uint16_t *title, const uin
     if (icon >= 0xFFFC && icon <= 0xFFFF)
         fprintf(stderr, "icon: %s\n", icons[icon - 0xFFFC]);
     else if (icon != 0)
-        fprintf(stderr, "icon: %d\n", icon);
+        fprintf(stderr, "icon: %ld\n", (long)icon);
     if (owner)
         fprintf(stderr, "owner: %p\n", owner);
     put_text("instruction", main_instruction);
